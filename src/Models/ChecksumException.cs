@@ -5,10 +5,9 @@ namespace ChecksumModelsLib.Models
     public class ChecksumException : Exception
     {
         public ChecksumException(int resultCode, string message)
+            : base(message)
         {
             this.ResultCode = resultCode;
-            // Message is redeclared with new, so base Exception.Message stays the default text.
-            // Code holding the object as Exception sees that default, not this message.
             this.Message = message;
         }
 
