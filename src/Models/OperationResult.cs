@@ -5,8 +5,8 @@ namespace ChecksumModelsLib.Models
 {
     public struct OperationResult<T>
     {
-        private readonly T valueP;
-        public T Value => valueP;
+        private readonly T value;
+        public T Value => value;
         public ChecksumException Exception { get; }
 
         public bool IsSuccess { get; }
@@ -15,7 +15,7 @@ namespace ChecksumModelsLib.Models
         {
             this.IsSuccess = true;
             this.Exception = null;
-            this.valueP = value;
+            this.value = value;
         }
 
         public OperationResult(ChecksumException exception)
@@ -25,7 +25,7 @@ namespace ChecksumModelsLib.Models
             this.Exception = exception ?? throw new ArgumentNullException(nameof(exception));
             this.IsSuccess = false;
             // On failure Value is default(T), so callers must check IsSuccess before using it.
-            this.valueP = default;
+            this.value = default;
         }
 
 
