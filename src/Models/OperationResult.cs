@@ -57,13 +57,12 @@ namespace ChecksumModelsLib.Models
         }
 
         /// <summary>
-        /// Drops the value and keeps only success or failure. The cast picks the non-generic
-        /// Exception constructor.
+        /// Drops the value and keeps only success or failure.
         /// </summary>
         public OperationResult ChangeInNoResult()
         {
             if (!IsSuccess)
-                return new OperationResult((Exception)Exception);
+                return new OperationResult(Exception);
 
             return new OperationResult(true);
         }
